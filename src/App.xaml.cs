@@ -1,3 +1,4 @@
+using Serilog;
 using System;
 using System.Threading;
 using System.Windows;
@@ -20,6 +21,10 @@ namespace NepalSambatToday
             {
 
                 base.OnStartup(e);
+
+                Log.Logger = new LoggerConfiguration()
+                    .WriteTo.File(System.IO.Path.Combine(AppContext.BaseDirectory, "NepalSambatToday.log"))
+                    .CreateLogger();
 
                 // The icon is declared as a resource in App.xaml, so it is looked up here instead
                 // of being created in code.
@@ -58,8 +63,9 @@ namespace NepalSambatToday
         }
         protected override void OnExit(ExitEventArgs e)
         {
-            // Disposing removes the icon from the tray when the app exits.
-            trayIcon.Dispose();
+            // Disposing removes the icon from the tray when the app exits; a second launch never
+            // created it.
+            trayIcon?.Dispose();
             base.OnExit(e);
         }
         private static void WaitForProcess()

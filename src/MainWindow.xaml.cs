@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using Serilog;
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Net.Http;
 using System.Threading;
 using System.Windows;
@@ -73,7 +74,7 @@ namespace NepalSambatToday
         {
             // The local date goes into the request path, for example 2024/03/15 becomes
             // v2/getdate/1/2024/03/15/1/2.
-            string todayDate = DateTime.Now.ToString("yyyy/MM/dd");
+            string todayDate = DateTime.Now.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
             Uri apiUrl = ConstructUrl.ConstructAPIUrl(_appConfig.ApiBaseUrl, $"{ApiConstants.SpecifiedDateStart}/{todayDate}/{ApiConstants.SpecifiedDateEnd}");
             SuccessResponse response = await HttpRequestHelper<SuccessResponse>.MakeHttpRequest(apiUrl, null, HttpMethod.Get);
             if (response == null || !response.Status)

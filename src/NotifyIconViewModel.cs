@@ -17,8 +17,9 @@ namespace NepalSambatToday
                     CanExecuteFunc = () => Application.Current.MainWindow == null,
                     CommandAction = () =>
                     {
-                        Application.Current.MainWindow.WindowState = WindowState.Normal;
-
+                        // WPF clears MainWindow when that window closes, so a new one is shown.
+                        Application.Current.MainWindow = new MainWindow();
+                        Application.Current.MainWindow.Show();
                     }
                 };
             }
@@ -54,7 +55,8 @@ namespace NepalSambatToday
                     CommandAction = () =>
                     {
                         Application.Current.MainWindow.WindowState = WindowState.Normal;
-                    }
+                    },
+                    CanExecuteFunc = () => Application.Current.MainWindow != null
                 };
 
             }
