@@ -51,9 +51,9 @@ namespace NepalSambatToday
         }
         private void NotifyIconOnMouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            // Restores the main window from a minimised state; this handler does not show a closed
-            // window again.
-            if (e.LeftButton == System.Windows.Input.MouseButtonState.Pressed)
+            // Restores the main window from a minimised state after a left click; this handler does
+            // not show a closed window again.
+            if (e.ChangedButton == System.Windows.Input.MouseButton.Left && MainWindow != null)
             {
                 MainWindow.WindowState = WindowState.Normal;
             }
