@@ -16,8 +16,8 @@ namespace NepalSambatToday.Config
             IConfigurationRoot configuration = builder.Build();
 
             // Keys are nested sections, for example {"NSApi":{"BaseUrl":...}}.
-            this.ApiBaseUrl = (string)configuration.GetValue(typeof(string), "NSApi:BaseUrl", "");
-            this.NSWebsiteLink = (string)configuration.GetValue(typeof(string), "NSLink:NSWebsiteLink", "");
+            this.ApiBaseUrl = configuration.GetValue<string>("NSApi:BaseUrl", "");
+            this.NSWebsiteLink = configuration.GetValue<string>("NSLink:NSWebsiteLink", "");
         }
     }
 }
